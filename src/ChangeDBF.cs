@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+
+namespace SchoolClient2
+{
+    public partial class ChangeDBF : Form
+    {
+        ConfigClass cfg;
+
+        public ChangeDBF()
+        {
+            InitializeComponent();
+            cfg = ConfigClass.Instance;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            // The selected item's "dbinfo" value is stored as the service URL and saved to the
+            // config file. The restart then lets the new process read it through
+            // ConfigClass.Instance.
+            cfg.WebServiceURL = this.DBList.SelectedValue.ToString();
+            cfg.Serialize();
+            MessageBox.Show("Для применения настроек приложение будет перезапущено", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Application.Restart();
+        }
+
+        private void ChangeDBF_Load(object sender, EventArgs e)
+        {
+            var s = funcs.MainSrv.GetWebServicesList();
+            this.DBList.DisplayMember = "srvcname";
+            this.DBList.ValueMember = "dbinfo";
+            this.DBList.DataSource = s;
+            this.DBList.SelectedValue = cfg.WebServiceURL;
+        }
+    }
+}
