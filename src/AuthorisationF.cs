@@ -49,8 +49,7 @@ namespace SchoolClient2
             {
                 MessageBox.Show("Неверно указан код и/или пароль.\nПожалуйста, проверьте корректность ввода.", "Ошибка", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 
-                // OK_b has DialogResult OK, which would close the dialog; resetting it to None
-                // keeps the form open after a failed login.
+                // The dialog closes only on a successful login, so it stays open after a failed one.
                 this.DialogResult = DialogResult.None;
             }
             else
@@ -62,6 +61,7 @@ namespace SchoolClient2
                 funcs.SchoolName = dt.Rows[0]["SchoolName"].ToString();
                 funcs.AreaID = (Guid)dt.Rows[0]["AreaID"];
                 funcs.WhoLogged = (dt.Rows[0]["SchoolID"] is DBNull ? WhoLoggedEnum.MAuthInstance : WhoLoggedEnum.SAuthInstance);
+                this.DialogResult = DialogResult.OK;
             }
         }
 

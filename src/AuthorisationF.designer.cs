@@ -70,7 +70,6 @@ namespace SchoolClient2
             this.Cancel_b.UseVisualStyleBackColor = true;
             this.Cancel_b.Click += new System.EventHandler(this.Cancel_b_Click);
 
-            this.OK_b.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OK_b.Location = new System.Drawing.Point(77, 103);
             this.OK_b.Name = "OK_b";
             this.OK_b.Size = new System.Drawing.Size(75, 23);

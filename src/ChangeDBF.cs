@@ -28,6 +28,9 @@ namespace SchoolClient2
             cfg.Serialize();
             MessageBox.Show("Для применения настроек приложение будет перезапущено", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Application.Restart();
+            // Under Mono the Exit inside Restart ends only the innermost modal loop, and the sign-in
+            // dialog below it would keep the old process alive.
+            Environment.Exit(0);
         }
 
         private void ChangeDBF_Load(object sender, EventArgs e)

@@ -24,14 +24,31 @@ namespace SchoolClient2.Tests
             funcs.MainSrv.Url = Ui.Url();
             using (var af = new AuthorisationF())
             {
-                af.Show();
-                Assert.Equal("Мониторинг качества образования 2026", Ui.Find<Label>(af, "MonitoringInfo").Text);
-                Ui.Find<TextBox>(af, "Code").Text = "1001";
-                Ui.Find<TextBox>(af, "Pwd").Text = "wrong";
-                var shown = Ui.Run(() => Ui.Find<Button>(af, "OK_b").PerformClick(), Ui.CloseMessageBox);
-                Assert.Equal(new[] { "MessageBoxForm" }, shown);
-                Assert.Equal(DialogResult.None, af.DialogResult);
-                Assert.True(af.Visible);
+                bool stayedOpen = false;
+                Timer check = null;
+                var shown = Ui.Run(() => af.ShowDialog(), f =>
+                {
+                    if (f != af)
+                    {
+                        Ui.CloseMessageBox(f);
+                        return;
+                    }
+                    Assert.Equal("Мониторинг качества образования 2026", Ui.Find<Label>(af, "MonitoringInfo").Text);
+                    Ui.Find<TextBox>(af, "Code").Text = "1001";
+                    Ui.Find<TextBox>(af, "Pwd").Text = "wrong";
+                    Ui.Find<Button>(af, "OK_b").PerformClick();
+                    check = new Timer { Interval = 300 };
+                    check.Tick += (s, e) =>
+                    {
+                        check.Stop();
+                        stayedOpen = af.Visible;
+                        af.Close();
+                    };
+                    check.Start();
+                });
+                check.Dispose();
+                Assert.Equal(new[] { "AuthorisationF", "MessageBoxForm" }, shown);
+                Assert.True(stayedOpen);
             }
         }
 

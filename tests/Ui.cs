@@ -36,16 +36,25 @@ namespace SchoolClient2.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Signs in through AuthorisationF and returns the dialog's result.</summary>
+        /// <summary>Signs in through AuthorisationF, shown as the program shows it, and returns the dialog's result.</summary>
         public static DialogResult SignIn(string code, string password)
         {
             funcs.MainSrv.Url = Url();
             using (var af = new AuthorisationF())
             {
-                af.Show();
-                Find<TextBox>(af, "Code").Text = code;
-                Find<TextBox>(af, "Pwd").Text = password;
-                Run(() => Find<Button>(af, "OK_b").PerformClick(), CloseMessageBox);
+                Run(() => af.ShowDialog(), f =>
+                {
+                    if (f != af)
+                    {
+                        CloseMessageBox(f);
+                        return;
+                    }
+                    Find<TextBox>(af, "Code").Text = code;
+                    Find<TextBox>(af, "Pwd").Text = password;
+                    Find<Button>(af, "OK_b").PerformClick();
+                    if (af.DialogResult != DialogResult.OK)
+                        af.Close();
+                });
                 return af.DialogResult;
             }
         }
