@@ -120,12 +120,7 @@ namespace MonStub
             if (method == "GetWebServicesList")
                 result = Monitorings();
             else if (method == "GetMonitoringInfo")
-            {
-                result = "";
-                foreach (DataRow r in Monitorings().Rows)
-                    if (new Uri((string)r["dbinfo"]).AbsolutePath == request.Url.AbsolutePath)
-                        result = r["srvcname"];
-            }
+                result = Command("SELECT srvcname FROM Monitorings WHERE '/' || path = @p0", request.Url.AbsolutePath).ExecuteScalar() ?? "";
             else
             {
                 string proc = call["procName", Tns].InnerText;
