@@ -53,12 +53,6 @@ namespace MonStub
             listener.Start();
         }
 
-        public void Stop()
-        {
-            listener.Close();
-            db.Close();
-        }
-
         void Serve()
         {
             while (listener.IsListening)
