@@ -45,6 +45,13 @@ namespace SchoolClient2.Tests
             tb.Modified = true;
         }
 
+        // The maths exam's boxes in order: five part 1 answers, then the part 2 scores.
+        static void TypeMaths(Form f, string[] answers)
+        {
+            for (int i = 0; i < answers.Length; i++)
+                Type(f, (i < 5 ? "tb1_" + (i + 1) : "tb2_" + (i - 4)), answers[i]);
+        }
+
         static void Click(LinkLabel link)
         {
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -89,9 +96,7 @@ namespace SchoolClient2.Tests
                     var eg = (EditGraduateF)f;
                     student = (Guid)eg.StudentsList.SelectedValue;
                     eg.VariantsList.SelectedValue = MathsVariant2;
-                    string[] answers = { "3", "1", "1,5", "7", "213", "2", "х", "нп" };
-                    for (int i = 0; i < answers.Length; i++)
-                        Type(f, (i < 5 ? "tb1_" + (i + 1) : "tb2_" + (i - 4)), answers[i]);
+                    TypeMaths(f, new[] { "3", "1", "1,5", "7", "213", "2", "х", "нп" });
                     Ui.Find<ComboBox>(f, "MarkList").SelectedItem = "4";
                     Ui.Find<ComboBox>(f, "SecondVariantList").SelectedItem = "2";
                     eg.OK_b_Click(null, EventArgs.Empty);
@@ -168,9 +173,7 @@ namespace SchoolClient2.Tests
                     }
                     var eg = (EditGraduateF)f;
                     Func<string[]> red = () => f.Controls.OfType<TextBox>().Where(tb => tb.BackColor.ToArgb() == Red).Select(tb => tb.Name).OrderBy(n => n).ToArray();
-                    string[] round1 = { "5", "", "0,5", "abc", "", "3", "х", "" };
-                    for (int i = 0; i < round1.Length; i++)
-                        Type(f, (i < 5 ? "tb1_" + (i + 1) : "tb2_" + (i - 4)), round1[i]);
+                    TypeMaths(f, new[] { "5", "", "0,5", "abc", "", "3", "х", "" });
                     Ui.Find<ComboBox>(f, "SecondVariantList").SelectedItem = "1";
                     eg.OK_b_Click(null, EventArgs.Empty);
                     red1 = red();
