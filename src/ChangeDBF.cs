@@ -23,7 +23,9 @@ namespace SchoolClient2
         {
             // The selected item's "dbinfo" value is stored as the service URL and saved to the
             // config file. The restart then lets the new process read it through
-            // ConfigClass.Instance.
+            // ConfigClass.Instance. With nothing selected there is nothing to save.
+            if (this.DBList.SelectedValue == null)
+                return;
             cfg.WebServiceURL = this.DBList.SelectedValue.ToString();
             cfg.Serialize();
             MessageBox.Show("Для применения настроек приложение будет перезапущено", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);

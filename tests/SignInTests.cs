@@ -67,6 +67,16 @@ namespace SchoolClient2.Tests
                     Assert.Equal(2, list.Items.Count);
                     Assert.Equal("Пробный мониторинг", list.Text);
                 }
+                // A saved address that is not in the list selects nothing, and OK then saves nothing.
+                ConfigClass.Instance.WebServiceURL = Ui.Url("old");
+                using (var cf = new ChangeDBF())
+                {
+                    cf.Show();
+                    Assert.Null(Ui.Find<ComboBox>(cf, "DBList").SelectedValue);
+                    Ui.Find<Button>(cf, "OK_b").PerformClick();
+                    Assert.True(cf.Visible);
+                    Assert.Equal(Ui.Url("old"), ConfigClass.Instance.WebServiceURL);
+                }
             }
             finally
             {
