@@ -58,6 +58,11 @@ namespace SchoolClient2
             {
                 if ((Boolean)dt.Rows[i]["StudentSelected"])
                 {
+                    if (vrnt.Rows.Count == 0)
+                    {
+                        MessageBox.Show("Для экзамена не заданы варианты, обучающиеся не назначены.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     // Variants are handed out by row index over all rows, not just selected ones.
                     // With 3 variants, rows 0, 1, 2, 3 get variants 0, 1, 2, 0, so unselected rows
                     // still use up a turn.

@@ -86,6 +86,19 @@ namespace SchoolClient2.Tests
         }
 
         [Fact]
+        public void AGroupForAnExamWithoutVariantsIsRefused()
+        {
+            Assert.Equal(DialogResult.OK, Ui.SignIn("1001", "school1"));
+            using (var f = new CreateGraduatesF(Guid.NewGuid().ToString()))
+            {
+                f.Show();
+                Click(Ui.Find<LinkLabel>(f, "SelectAll"));
+                var shown = Ui.Run(() => Ui.Find<Button>(f, "OK_b").PerformClick(), Ui.CloseMessageBox);
+                Assert.Equal(new[] { "MessageBoxForm" }, shown);
+            }
+        }
+
+        [Fact]
         public void OneSittingIsAddedWithItsAnswersMarkAndSecondVariant()
         {
             Guid student = Guid.Empty;
