@@ -414,8 +414,8 @@ namespace SchoolClient2
 				tb = (TextBox)this.Controls.Find("tb1_"+ (i+1).ToString(), true)[0];
 				// Answers are sent as one string with ";" after every answer, so ';' inside an
 				// answer is replaced with ','. For example, three part 1 answers give "a;b;c;".
-				// Quotes are removed as well.
-				answ1 += tb.Text.Replace(";",",").Replace("'","").Replace("\"","") +";";
+				// Quotes and surrounding spaces are removed as well.
+				answ1 += tb.Text.Replace(";",",").Replace("'","").Replace("\"","").Trim() +";";
 			}
 			string answ2 = "";
 			for(int i=0;i<p2cnt;i++)
