@@ -15,8 +15,8 @@ namespace SchoolClient2
         static ConfigClass _cfg;
 
         /// <summary>
-        /// This is set when config.cfg does not exist. The instance then keeps its default property
-        /// values.
+        /// This is set when config.cfg does not exist or can't be read. The instance then keeps its
+        /// default property values.
         /// </summary>
         public static bool FatalError = false;
 
@@ -73,8 +73,17 @@ namespace SchoolClient2
                 {
                     _cfg = new ConfigClass();
                     // When the file exists, DeSerialize replaces _cfg with the deserialized
-                    // object, so the instance created above is discarded.
-                    _cfg.DeSerialize(ConfigPath);
+                    // object, so the instance created above is discarded. When it can't be read,
+                    // FatalError is set and the exception reaches the caller.
+                    try
+                    {
+                        _cfg.DeSerialize(ConfigPath);
+                    }
+                    catch
+                    {
+                        FatalError = true;
+                        throw;
+                    }
                 }
                 return _cfg;
             }
@@ -88,8 +97,14 @@ namespace SchoolClient2
         {
             XmlSerializer s = new XmlSerializer(typeof(ConfigClass));
             FileStream fr = new FileStream(fileName, FileMode.Create);
-            s.Serialize(fr, _cfg);
-            fr.Close();
+            try
+            {
+                s.Serialize(fr, _cfg);
+            }
+            finally
+            {
+                fr.Close();
+            }
         }
 
         public void Serialize()

@@ -18,8 +18,17 @@ namespace SchoolClient2
                     _setts = new SettingsClass();
                     // If the file exists, this call replaces _setts with the loaded object, so the
                     // instance just created is discarded. If the file is missing, the empty
-                    // instance stays and FatalError is set.
-                    _setts.DeSerialize(ConfigPath);
+                    // instance stays and FatalError is set. If it can't be read, FatalError is set
+                    // too, and the exception reaches the caller.
+                    try
+                    {
+                        _setts.DeSerialize(ConfigPath);
+                    }
+                    catch
+                    {
+                        FatalError = true;
+                        throw;
+                    }
                 }
                 return _setts;
             }
@@ -51,8 +60,14 @@ namespace SchoolClient2
             System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create);
             // This writes the shared _setts, not this object, so every instance saves the same
             // settings. FileMode.Create overwrites an existing file.
-            xms.Serialize(fs, _setts);
-            fs.Close();
+            try
+            {
+                xms.Serialize(fs, _setts);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         public void Serialize()
