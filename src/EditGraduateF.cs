@@ -262,6 +262,12 @@ namespace SchoolClient2
 			// An empty GraduateID means the dialog was opened by the create constructor.
 			if(GraduateID=="")
 			{
+				// The list is empty when every student already has a sitting of this exam.
+				if(StudentsList.SelectedItem == null)
+				{
+					MessageBox.Show("Не выбран обучающийся", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
                 //create new empty grad
 				CreateNewGraduate();
 			}

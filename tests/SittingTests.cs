@@ -125,6 +125,40 @@ namespace SchoolClient2.Tests
         }
 
         [Fact]
+        public void NoSittingIsAddedWhenEveryStudentHasOne()
+        {
+            Assert.Equal(DialogResult.OK, Ui.SignIn("1002", "school2"));
+            foreach (DataRow r in funcs.MainSrv.ExecuteDataTableP("[dbo].[GetStudentsList]", funcs.SchoolID, Russian, false).Rows)
+                funcs.MainSrv.ExecuteNonQueryP("[dbo].[CreateGraduateEmptyByFormSC2x]", r["StudentID"].ToString(), "b0000000-0000-0000-0000-000000000021");
+            using (var m = new MainF())
+            {
+                m.Show();
+                Ui.Find<ComboBox>(m, "ExamList").SelectedValue = Russian;
+                var shown = Ui.Run(() => Ui.Find<Button>(m, "CreateGraduate_b").PerformClick(), f =>
+                {
+                    var eg = f as EditGraduateF;
+                    if (eg == null)
+                    {
+                        Ui.CloseMessageBox(f);
+                        return;
+                    }
+                    try
+                    {
+                        Assert.Null(eg.StudentsList.SelectedItem);
+                        Type(f, "tb2_1", "1");
+                        Type(f, "tb2_2", "1");
+                        eg.OK_b_Click(null, EventArgs.Empty);
+                    }
+                    finally
+                    {
+                        eg.Close();
+                    }
+                });
+                Assert.Equal(new[] { "EditGraduateF", "MessageBoxForm" }, shown);
+            }
+        }
+
+        [Fact]
         public void AnEditedSittingIsSavedAndRechecked()
         {
             Guid student = new Guid("c0000000-0000-0000-0000-000000000005");
