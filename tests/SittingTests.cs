@@ -17,9 +17,9 @@ namespace SchoolClient2.Tests
         static readonly Guid MathsVariant2 = new Guid("b0000000-0000-0000-0000-000000000012");
         static readonly int Red = Color.FromArgb(255, 128, 128).ToArgb();
 
-        static MainF OpenMain(Guid exam)
+        static MainF OpenMain(Guid exam, string code = "1001", string password = "school1")
         {
-            Assert.Equal(DialogResult.OK, Ui.SignIn("1001", "school1"));
+            Assert.Equal(DialogResult.OK, Ui.SignIn(code, password));
             var m = new MainF();
             m.Show();
             Ui.Find<ComboBox>(m, "ExamList").SelectedValue = exam;
@@ -127,32 +127,23 @@ namespace SchoolClient2.Tests
         [Fact]
         public void NoSittingIsAddedWhenEveryStudentHasOne()
         {
-            Assert.Equal(DialogResult.OK, Ui.SignIn("1002", "school2"));
-            foreach (DataRow r in funcs.MainSrv.ExecuteDataTableP("[dbo].[GetStudentsList]", funcs.SchoolID, Russian, false).Rows)
-                funcs.MainSrv.ExecuteNonQueryP("[dbo].[CreateGraduateEmptyByFormSC2x]", r["StudentID"].ToString(), "b0000000-0000-0000-0000-000000000021");
-            using (var m = new MainF())
+            using (var m = OpenMain(Russian, "1002", "school2"))
             {
-                m.Show();
-                Ui.Find<ComboBox>(m, "ExamList").SelectedValue = Russian;
+                foreach (DataRow r in funcs.MainSrv.ExecuteDataTableP("[dbo].[GetStudentsList]", funcs.SchoolID, Russian, false).Rows)
+                    funcs.MainSrv.ExecuteNonQueryP("[dbo].[CreateGraduateEmptyByFormSC2x]", r["StudentID"].ToString(), "b0000000-0000-0000-0000-000000000021");
                 var shown = Ui.Run(() => Ui.Find<Button>(m, "CreateGraduate_b").PerformClick(), f =>
                 {
-                    var eg = f as EditGraduateF;
-                    if (eg == null)
+                    if (!(f is EditGraduateF))
                     {
                         Ui.CloseMessageBox(f);
                         return;
                     }
-                    try
-                    {
-                        Assert.Null(eg.StudentsList.SelectedItem);
-                        Type(f, "tb2_1", "1");
-                        Type(f, "tb2_2", "1");
-                        eg.OK_b_Click(null, EventArgs.Empty);
-                    }
-                    finally
-                    {
-                        eg.Close();
-                    }
+                    var eg = (EditGraduateF)f;
+                    Assert.Null(eg.StudentsList.SelectedItem);
+                    Type(f, "tb2_1", "1");
+                    Type(f, "tb2_2", "1");
+                    eg.OK_b_Click(null, EventArgs.Empty);
+                    f.Close();
                 });
                 Assert.Equal(new[] { "EditGraduateF", "MessageBoxForm" }, shown);
             }

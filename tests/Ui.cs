@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -65,10 +66,12 @@ namespace SchoolClient2.Tests
                 f.Close();
         }
 
-        /// <summary>Runs act; each modal form that opens meanwhile is handed once to answer, from its own message loop.</summary>
+        /// <summary>Runs act; each modal form that opens meanwhile is handed once to answer, from its own message loop.
+        /// When answer throws, its form is closed and the exception is thrown again once act returns.</summary>
         public static List<string> Run(Action act, Action<Form> answer)
         {
             var seen = new List<Form>();
+            ExceptionDispatchInfo failure = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -76,13 +79,25 @@ namespace SchoolClient2.Tests
                     if (f.Modal && f.Visible && !seen.Contains(f))
                     {
                         seen.Add(f);
-                        f.BeginInvoke((Action)(() => answer(f)));
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                answer(f);
+                            }
+                            catch (Exception ex)
+                            {
+                                failure = failure ?? ExceptionDispatchInfo.Capture(ex);
+                                f.Close();
+                            }
+                        }));
                     }
             };
             timer.Start();
             try
             {
                 act();
+                failure?.Throw();
             }
             finally
             {
