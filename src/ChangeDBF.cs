@@ -14,12 +14,12 @@ namespace SchoolClient2
             cfg = ConfigClass.Instance;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void Cancel_b_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void OK_b_Click(object sender, EventArgs e)
         {
             // The selected item's "dbinfo" value is stored as the service URL and saved to the
             // config file. The restart then lets the new process read it through

@@ -53,7 +53,7 @@ namespace SchoolClient2
             this.Cancel_b.TabIndex = 2;
             this.Cancel_b.Text = "Отмена";
             this.Cancel_b.UseVisualStyleBackColor = true;
-            this.Cancel_b.Click += new System.EventHandler(this.button1_Click);
+            this.Cancel_b.Click += new System.EventHandler(this.Cancel_b_Click);
 
             this.OK_b.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.OK_b.Location = new System.Drawing.Point(124, 52);
@@ -62,7 +62,7 @@ namespace SchoolClient2
             this.OK_b.TabIndex = 2;
             this.OK_b.Text = "OK";
             this.OK_b.UseVisualStyleBackColor = true;
-            this.OK_b.Click += new System.EventHandler(this.button2_Click);
+            this.OK_b.Click += new System.EventHandler(this.OK_b_Click);
 
             this.AcceptButton = this.OK_b;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
