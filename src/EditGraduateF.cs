@@ -113,16 +113,16 @@ namespace SchoolClient2
 			this.ExamStructure = funcs.MainSrv.ExecuteDataTableP("[dbo].[GetExamStructureExt]", new object[] {ExamID});
 			int x=0;
 			int y=3;
-			int cnt;
+			int Part2FirstColumn;
 			int Controlcnt=0;
-			int Part1cnt=0;
-			int Part2cnt=0;
+			int Row=0;
+			int PartTaskcnt=0;
 			int MaxControlcnt=0;
 
 			// The loop relies on the structure rows being ordered with all part 1 rows first. It
 			// stops at the first row whose part is not 1, and the part 2 loop picks up from that
 			// same row index.
-			for(;(Part1cnt<ExamStructure.Rows.Count)&&((int)(ExamStructure.Rows[Part1cnt]["Часть"])==(int)1);Part1cnt++)
+			for(;(Row<ExamStructure.Rows.Count)&&((int)(ExamStructure.Rows[Row]["Часть"])==1);Row++)
 			{
 				MaxControlcnt  = MaxControlcnt<Controlcnt?Controlcnt:MaxControlcnt;
 				// Boxes are laid out in columns of 10 rows, each column 212 px wide. For example,
@@ -134,7 +134,7 @@ namespace SchoolClient2
 					Controlcnt=0;
 				}
 				Label l = new Label();
-				l.Text = (Part1cnt+1).ToString()+" (1/"+(Part2cnt+1).ToString()+")";
+				l.Text = (Row+1).ToString()+" (1/"+(PartTaskcnt+1).ToString()+")";
 				l.Left = 7+x*212;
 				l.Top= 113+Controlcnt*26;
 				l.AutoSize=true;
@@ -148,24 +148,24 @@ namespace SchoolClient2
 				// task. FillTextBoxAnswers, CheckAnswers, CreateNewGraduate and UpdateGraduate all
 				// find boxes by rebuilding this name, so "Номер в части" must match this 1-based
 				// count.
-				tb.Name = "tb1_"+(Part2cnt+1).ToString();
+				tb.Name = "tb1_"+(PartTaskcnt+1).ToString();
 				tb.Parent = this;
 				tb.TabIndex=y++;
-				tb.Tag = new AnswerProperties(null, (bool)ExamStructure.Rows[Part1cnt]["AnswerIsScore"], (string)ExamStructure.Rows[Part1cnt]["RegExp"], 
-					Convert.ToDouble(ExamStructure.Rows[Part1cnt]["Макс. балл"].ToString()), ExamStructure.Rows[Part1cnt]["Разрешённые символы"].ToString());
+				tb.Tag = new AnswerProperties(null, (bool)ExamStructure.Rows[Row]["AnswerIsScore"], (string)ExamStructure.Rows[Row]["RegExp"], 
+					Convert.ToDouble(ExamStructure.Rows[Row]["Макс. балл"].ToString()), ExamStructure.Rows[Row]["Разрешённые символы"].ToString());
 				tb.Leave += new EventHandler(tb_Leave);
 				
-				Part2cnt++;
+				PartTaskcnt++;
 				Controlcnt++;
 			}
 			// Part 2 always starts a fresh column, unless part 1 was empty.
-			if(Part1cnt>0)
+			if(Row>0)
 				x++;
-			p1cnt= Part2cnt;
-			cnt=x;
-			Part2cnt=0;
+			p1cnt= PartTaskcnt;
+			Part2FirstColumn=x;
+			PartTaskcnt=0;
 			Controlcnt=0;
-			for(;(Part1cnt<ExamStructure.Rows.Count)&&((int)(ExamStructure.Rows[Part1cnt]["Часть"])==(int)2);Part1cnt++)
+			for(;(Row<ExamStructure.Rows.Count)&&((int)(ExamStructure.Rows[Row]["Часть"])==2);Row++)
 			{
 				MaxControlcnt  = MaxControlcnt<Controlcnt?Controlcnt:MaxControlcnt;
 				if(Controlcnt==10)
@@ -174,7 +174,7 @@ namespace SchoolClient2
 					Controlcnt=0;
 				}
 				Label l = new Label();
-				l.Text = (Part1cnt+1).ToString()+" (2/"+(Part2cnt+1).ToString()+")";
+				l.Text = (Row+1).ToString()+" (2/"+(PartTaskcnt+1).ToString()+")";
 				l.Left = 7+x*212;
 				l.Top= 113+Controlcnt*26;
 				l.AutoSize=true;
@@ -184,21 +184,21 @@ namespace SchoolClient2
 				tb.Left = 60+x*212;
 				tb.Top= 110+Controlcnt*26;
 				tb.Width = TextBoxWidth;
-				tb.Name = "tb2_"+(Part2cnt+1).ToString();
+				tb.Name = "tb2_"+(PartTaskcnt+1).ToString();
 				tb.Parent = this;
 				tb.TabIndex=y++;
-				tb.Tag = new AnswerProperties(null, (bool)ExamStructure.Rows[Part1cnt]["AnswerIsScore"], (string)ExamStructure.Rows[Part1cnt]["RegExp"], 
-					Convert.ToDouble(ExamStructure.Rows[Part1cnt]["Макс. балл"].ToString()), ExamStructure.Rows[Part1cnt]["Разрешённые символы"].ToString());
+				tb.Tag = new AnswerProperties(null, (bool)ExamStructure.Rows[Row]["AnswerIsScore"], (string)ExamStructure.Rows[Row]["RegExp"], 
+					Convert.ToDouble(ExamStructure.Rows[Row]["Макс. балл"].ToString()), ExamStructure.Rows[Row]["Разрешённые символы"].ToString());
 				tb.Leave += new EventHandler(tb_Leave);
 				
-				Part2cnt++;
+				PartTaskcnt++;
 				Controlcnt++;
 			}
-			p2cnt= Part2cnt;
+			p2cnt= PartTaskcnt;
 			// Three rows are added for the header and bottom controls, plus one more when part 2
 			// opened no column of its own. For example, with MaxControlcnt 9 and no extra column:
 			// Height = 110 + 13*26 = 448.
-			MaxControlcnt += 3 + (cnt==x?1:0);
+			MaxControlcnt += 3 + (Part2FirstColumn==x?1:0);
 			// With x = 2 the width is 7 + 3*212 + 5 = 648.
 			this.Width=7+(x+1)*212+5;
 			this.Height=110+(MaxControlcnt)*26;
