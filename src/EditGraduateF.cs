@@ -72,8 +72,8 @@ namespace SchoolClient2
 			{
 				if(((DataTable)StudentsList.DataSource).Rows[i]["GraduateID"].ToString()==GraduateID)
 				{
-					StudentsList.SelectedValue=(Guid)(((DataTable)StudentsList.DataSource).Rows[i]["StudentID"]);
-					VariantsList.SelectedValue=(Guid)(((DataTable)StudentsList.DataSource).Rows[i]["VariantID"]);
+					StudentsList.SelectedValue=((DataTable)StudentsList.DataSource).Rows[i]["StudentID"];
+					VariantsList.SelectedValue=((DataTable)StudentsList.DataSource).Rows[i]["VariantID"];
 				}
 			}
 			// The student of an existing sitting cannot be changed; only its answers, variant and
@@ -98,8 +98,8 @@ namespace SchoolClient2
 			// The exam list shares the DataSource of the combo box on the open MainF. This
 			// requires MainF to be open and to contain an "ExamList" control, otherwise this line
 			// throws.
-			ExamList.DataSource = (DataTable)((ComboBox)System.Windows.Forms.Application.OpenForms["MainF"].Controls.Find("ExamList",true)[0]).DataSource;
-			ExamList.SelectedValue = (Guid)ExamID;
+			ExamList.DataSource = ((ComboBox)System.Windows.Forms.Application.OpenForms["MainF"].Controls.Find("ExamList",true)[0]).DataSource;
+			ExamList.SelectedValue = ExamID;
 
 			//fill VariantsList
 			DataTable dtVar = funcs.MainSrv.ExecuteDataTableP("[dbo].[GetVariantList]", new object[] {ExamID});
@@ -473,7 +473,7 @@ namespace SchoolClient2
 			//modify variant
 			if((Guid)VariantsList.SelectedValue != VariantID)
             {
-                funcs.MainSrv.ExecuteNonQueryP("[dbo].[ChangeGraduateVariant]", new object[] { new Guid(GraduateID), (Guid)VariantsList.SelectedValue });
+                funcs.MainSrv.ExecuteNonQueryP("[dbo].[ChangeGraduateVariant]", new object[] { new Guid(GraduateID), VariantsList.SelectedValue });
                 SumChanges = true;
             }
 			//check
