@@ -49,14 +49,14 @@ namespace SchoolClient2
 			VariantsList.Enabled = true;
 		}
 
-		public EditGraduateF(Guid ExID, Guid VarID, string GrID, bool _IsMarkNeeded, string _PrevMarkName, bool _IsSecondVariantNeeded, string _SecondVariantList)
+		public EditGraduateF(Guid ExID, Guid VarID, string GrID, bool _IsPrevMarkNeeded, string _PrevMarkName, bool _IsSecondVariantNeeded, string _SecondVariantList)
 		{
 			InitializeComponent();
 			this.Text = "Редактирование человекоэкзамена";
 			ExamID = ExID;
 			VariantID = VarID;
 			GraduateID = GrID;
-			MarkList.Visible = MarkLabel.Visible = IsPrevMarkNeeded = _IsMarkNeeded;
+			MarkList.Visible = MarkLabel.Visible = IsPrevMarkNeeded = _IsPrevMarkNeeded;
 			MarkLabel.Text = _PrevMarkName.Replace(@"\n", Environment.NewLine);
 			SecondVariantList.Visible = SecondVariantLabel.Visible = IsSecondVariantNeeded = _IsSecondVariantNeeded;
 			SecondVariantList.Items.AddRange(_SecondVariantList.Split(new char[]{';',',',' '}));
@@ -209,8 +209,7 @@ namespace SchoolClient2
 
 		private void tb_Leave(object sender, System.EventArgs e)
 		{
-			TextBox tb = (TextBox)sender;
-			CheckTextBoxAnswer(tb);
+			CheckTextBoxAnswer((TextBox)sender);
 		}
 
 		//Fill AnswerFields with Graduate course
@@ -239,8 +238,8 @@ namespace SchoolClient2
 
 		private void EditGraduate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Esc (27) reaches this handler because KeyPreview is on.
-			if(e.KeyChar==(char)27)  //escape
+			// Esc reaches this handler because KeyPreview is on.
+			if(e.KeyChar==(char)Keys.Escape)
 				this.Close();
 		}
 
