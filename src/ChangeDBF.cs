@@ -37,10 +37,9 @@ namespace SchoolClient2
 
         private void ChangeDBF_Load(object sender, EventArgs e)
         {
-            var s = funcs.MainSrv.GetWebServicesList();
             this.DBList.DisplayMember = "srvcname";
             this.DBList.ValueMember = "dbinfo";
-            this.DBList.DataSource = s;
+            this.DBList.DataSource = funcs.MainSrv.GetWebServicesList();
             this.DBList.SelectedValue = cfg.WebServiceURL;
         }
     }

@@ -40,12 +40,12 @@ namespace SchoolClient2
             SetCheckState(true);
         }
 
-        private void SetCheckState(Boolean p)
+        private void SetCheckState(Boolean Selected)
         {
             DataTable dt = (DataTable)StudentsList.DataSource;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                dt.Rows[i]["StudentSelected"] = p;
+                dt.Rows[i]["StudentSelected"] = Selected;
             }
         }
 
