@@ -354,10 +354,10 @@ namespace SchoolClient2
 			for(int i=0;i<ExamStructure.Rows.Count;i++)
 			{
 				TextBox tb = (TextBox)this.Controls.Find("tb"+ExamStructure.Rows[i]["Часть"].ToString()+"_"+ExamStructure.Rows[i]["Номер в части"].ToString(),true)[0];
-				bool temp = CheckTextBoxAnswer(tb);
+				bool BoxAccepted = CheckTextBoxAnswer(tb);
 				// Every box is still checked after the first failure, so all bad boxes get
 				// highlighted in one pass.
-				Accepted = Accepted?temp:false;
+				Accepted = Accepted?BoxAccepted:false;
 			}
 
 			if(IsPrevMarkNeeded)
